@@ -77,9 +77,9 @@ public class FadeText : MonoBehaviour {
                 }
             }
 
-            if (!m_isDestroying && !m_fadeIn && m_doDisable)
+            if (!m_isDestroying && !m_fadeIn && (m_doDisable || m_doDestroy))
             {
-                StartCoroutine(AutoDisable());
+                StartCoroutine(m_doDisable ? AutoDisable() : AutoDestroy());
             }
         }
     }

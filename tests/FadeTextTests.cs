@@ -6,13 +6,13 @@ public class FadeTextTests
 {
     private readonly Text m_text = new GameObject().AddComponent<Text>();
 
-    [Fact]
-    public void FadesOutThenDisables()
+    [Theory, InlineData(true), InlineData(false)]
+    public void FadesOutThenDisablesOrDestroys(bool doDisable)
     {
-        var fade = m_text.gameObject.AddComponent<FadeText>();
+        var fade = m_text.gameObject.AddComponent<FadeText>(("m_doDisable", doDisable));
         fade.Tick(0.5f);
-        fade.Tick(1.3f);
-        Assert.Equal((0.25f, false), (m_text.color.a, m_text.gameObject.activeInHierarchy));
+        fade.Tick(doDisable ? 1.3f : 0.3f);
+        Assert.Equal((0.25f, !doDisable, !doDisable), (m_text.color.a, m_text.gameObject.destroyed, m_text.gameObject.activeInHierarchy));
     }
 
     [Fact]
