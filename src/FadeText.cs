@@ -77,7 +77,7 @@ public class FadeText : MonoBehaviour {
                 }
             }
 
-            if (!m_isDestroying && !m_fadeIn && (m_doDisable || m_doDestroy))
+            if (!m_isDestroying && m_isFading && !m_fadeIn && (m_doDisable || m_doDestroy))
             {
                 StartCoroutine(m_doDisable ? AutoDisable() : AutoDestroy());
             }

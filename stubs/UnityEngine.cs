@@ -1,4 +1,4 @@
-// A plain stand-in for Unity, with the player's part (AddComponent, Tick).
+// A plain stand-in for Unity, with the player's part.
 using System.Collections;
 using static System.Reflection.BindingFlags;
 

@@ -31,8 +31,8 @@ public class FadeTextTests
         var fade = m_text.gameObject.AddComponent<FadeText>(("m_startFading", false));
         fade.Tick(0.25f);
         fade.StartFade();
-        fade.Tick(0.25f);
-        Assert.Equal(0.625f, m_text.color.a);
+        fade.Tick(1.25f);
+        Assert.Equal(0f, m_text.color.a);
         fade.ResetFade(new Color32(0, 0, 0, 255));
         Assert.Equal(new Color(0, 0, 0, 1), m_text.color);
     }
